@@ -12,6 +12,8 @@ namespace Plugin
         Closed
     }
 
+    public delegate void AdvertisingEvent (EventTypes type);
+
     /// <summary>
     /// Base contract for every provider; banner and interstitial support are separate interfaces,
     /// so a provider implements only the formats it offers.
@@ -49,5 +51,9 @@ namespace Plugin
         void FetchInterstitial (AdvertisingEvent e);
         bool isAvailableInterstitial ();
 
+    }
+    public interface IAdvertisingTracking: IAdvertising
+    {
+        string TrackingCode { get; }
     }
 }
