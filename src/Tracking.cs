@@ -32,7 +32,7 @@ namespace Plugin {
 			get { return new Tracking(true); }
 		}
 
-		private static readonly string KEY_PEFFIX = "tracking_";
+		private static readonly string KEY_PREFIX = "tracking_";
 
 		public bool IsTracking(IAdvertisingTracking tracking) {
 			// Force skips every check and still records the partner. The three Random.value draws
@@ -53,18 +53,18 @@ namespace Plugin {
 
 		public void setTrackingInitializate(IAdvertisingTracking tracking)
 		{
-			UnityEngine.PlayerPrefs.SetInt (KEY_PEFFIX + tracking.TrackingCode, 1);
+			UnityEngine.PlayerPrefs.SetInt (KEY_PREFIX + tracking.TrackingCode, 1);
 			UnityEngine.PlayerPrefs.Save ();
 		}
 
 		public bool getTrackingInitializate(IAdvertisingTracking tracking)
 		{
 			// A missing key is written as 0 first, so GetInt always reads a stored value.
-			if (!UnityEngine.PlayerPrefs.HasKey (KEY_PEFFIX + tracking.TrackingCode)) {
-				UnityEngine.PlayerPrefs.SetInt (KEY_PEFFIX + tracking.TrackingCode, 0);
+			if (!UnityEngine.PlayerPrefs.HasKey (KEY_PREFIX + tracking.TrackingCode)) {
+				UnityEngine.PlayerPrefs.SetInt (KEY_PREFIX + tracking.TrackingCode, 0);
 				UnityEngine.PlayerPrefs.Save ();
 			}
-			return UnityEngine.PlayerPrefs.GetInt(KEY_PEFFIX + tracking.TrackingCode) == 1 ? true : false;
+			return UnityEngine.PlayerPrefs.GetInt(KEY_PREFIX + tracking.TrackingCode) == 1 ? true : false;
 		}
 	}
 }
