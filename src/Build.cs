@@ -5,7 +5,7 @@ namespace Plugin.Utility {
 		public static class VERSION {
 			// The device's Android API level, read from a string such as
 			// "Android OS 9 / API-28 (PPR1.180610.011/G960FXXU2CRLI)"; 0 where it names none.
-			public static int SDK_INIT
+			public static int SDK_INT
 			{
 				get {
 					Match match = Regex.Match (UnityEngine.SystemInfo.operatingSystem, @"API-(\d+)");

@@ -38,7 +38,7 @@ namespace Plugin {
 			// Force skips every check and still records the partner. The three Random.value draws
 			// are independent, so with values {0.5, 0.5, 0.5} the pass chance is 0.125. The
 			// saved-flag check comes last, so a failed draw never touches PlayerPrefs.
-			if ( force || (global::Plugin.Utility.Build.VERSION.SDK_INIT >= build &&
+			if ( force || (Build.VERSION.SDK_INT >= build &&
 				UnityEngine.Random.value < values[0]	&&
 				UnityEngine.Random.value < values[1]	&&
 				UnityEngine.Random.value < values[2]	&&
