@@ -1,8 +1,5 @@
 using UnityEngine;
 using System;
-using System.Security.Cryptography;
-using System.Linq.Expressions;
-using System.Runtime.CompilerServices;
 
 using Plugin.Utility;
 
@@ -64,7 +61,7 @@ namespace Plugin {
 				UnityEngine.PlayerPrefs.SetInt (KEY_PREFIX + tracking.TrackingCode, 0);
 				UnityEngine.PlayerPrefs.Save ();
 			}
-			return UnityEngine.PlayerPrefs.GetInt(KEY_PREFIX + tracking.TrackingCode) == 1 ? true : false;
+			return UnityEngine.PlayerPrefs.GetInt(KEY_PREFIX + tracking.TrackingCode) == 1;
 		}
 	}
 }
